@@ -87,7 +87,7 @@ public static class Program
         return made;
     }
 
-    static GameObject Box(string name, float x, float width = 1, float height = Tall, bool trigger = true, float y = 0)
+    public static GameObject Box(string name, float x, float width = 1, float height = Tall, bool trigger = true, float y = 0)
     {
         var made = Make(name, x, y);
         var box = made.AddComponent<BoxCollider2D>();

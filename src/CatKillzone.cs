@@ -25,7 +25,7 @@ public class CatKillzone : MonoBehaviour
     }
 
     /// <summary>
-    /// Costs two lives and marks the cat dead, so the cat's own stomp trigger stops reacting.
+    /// Costs two lives once and marks the cat dead, so the cat's own stomp trigger stops reacting.
     /// </summary>
     void OnTriggerEnter2D(Collider2D player)
     {   
@@ -33,6 +33,7 @@ public class CatKillzone : MonoBehaviour
         {
             Debug.Log("DieCat");
             GameManager.leben -= 2;
+            enemyDead = true;
             enemyCat.GetComponent<CatScript>().dead = true;
             StartCoroutine(Hit());
             StartCoroutine(Bye());

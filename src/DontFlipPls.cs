@@ -16,26 +16,26 @@ public class DontFlipPls : MonoBehaviour
     void Update()
     {
 
-        if (transform.rotation.eulerAngles.x > xRotationLimit)
+        if (Mathf.DeltaAngle(0, transform.rotation.eulerAngles.x) > xRotationLimit)
         {
 
             transform.rotation = Quaternion.identity;
         }
 
-        if (transform.rotation.eulerAngles.y > yRotationLimit)
+        if (Mathf.DeltaAngle(0, transform.rotation.eulerAngles.y) > yRotationLimit)
         {
 
             transform.rotation = Quaternion.identity;
         }
 
 
-        if (transform.rotation.eulerAngles.x < xminusRotationLimit)
+        if (Mathf.DeltaAngle(0, transform.rotation.eulerAngles.x) < xminusRotationLimit)
         {
 
             transform.rotation = Quaternion.identity;
         }
 
-        if (transform.rotation.eulerAngles.y < yminusRotationLimit)
+        if (Mathf.DeltaAngle(0, transform.rotation.eulerAngles.y) < yminusRotationLimit)
         {
 
             transform.rotation = Quaternion.identity;

@@ -18,6 +18,7 @@ public class PowerUpLeben : MonoBehaviour
             // An extra life; GameManager trims anything above three on its next Update.
             GameManager.leben++;
             lifeSprite.enabled = false;
+            GetComponent<Collider2D>().enabled = false;
         }
     }
 

@@ -62,6 +62,7 @@ public class PowerUpSpeed : MonoBehaviour
             gogo = true;
             speed = true;
             starSprite.enabled = false;
+            GetComponent<Collider2D>().enabled = false;
         }
 
     }

@@ -8,6 +8,8 @@ public class WalkScript : MonoBehaviour
     Rigidbody2D rb;
     public float jump;
     public bool grounded;
+    // Ground tiles touched at once; leaving one while on the next keeps the player grounded.
+    int groundTiles;
     SpriteRenderer sr;
     Color old;
 
@@ -38,6 +40,7 @@ public class WalkScript : MonoBehaviour
     {
         if (col.tag == "Ground")
         {
+            groundTiles++;
             grounded = true;
             Debug.Log("Grounded");
 
@@ -53,7 +56,7 @@ public class WalkScript : MonoBehaviour
 
     void OnTriggerExit2D(Collider2D col)
     {
-        if (col.tag == "Ground")
+        if (col.tag == "Ground" && --groundTiles == 0)
         {
             grounded = false;
             Debug.Log("NotGrounded");

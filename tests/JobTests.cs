@@ -30,6 +30,8 @@ public class JobTests
     public void PlayerRunsRightAndJumpsWhenGrounded()
     {
         Play();
+        // A second Ground tile, entered and left while the Ground still holds the player.
+        Program.Box("Ground", 3, 1, 2, y: -1).tag = "Ground";
         float start = Player.transform.position.x;
         Run(1);
         Assert.Equal(start + 6, Player.transform.position.x, 2);
@@ -106,9 +108,11 @@ public class JobTests
     public void ExtraLifeAddsOneAndHidesItsSprite()
     {
         Play();
-        GameManager.leben = 2;
+        GameManager.leben = 1;
         Put("Herz");
-        Assert.Equal(3, GameManager.leben);
+        Put("Herz", -2);
+        Put("Herz");
+        Assert.Equal(2, GameManager.leben);
         Assert.False(Find<SpriteRenderer>("Herz").enabled);
     }
 
@@ -126,6 +130,7 @@ public class JobTests
         Run(0.3f);
         Assert.Equal(6, walk.moveSpeed);
         walk.moveSpeed = 7;
+        Put("Stern");
         Run(1);
         Assert.Equal(7, walk.moveSpeed);
     }

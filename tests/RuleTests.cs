@@ -66,13 +66,15 @@ public class RuleTests
         Assert.Equal(3, GameManager.leben);
     }
 
-    [Fact]
-    public void PandaKillzoneHurtsOnlyOnce()
+    [Theory]
+    [InlineData("Killzone")]
+    [InlineData("KillzoneCat")]
+    public void KillzoneHurtsOnlyOnce(string killzone)
     {
         Play();
-        Put("Killzone", -1.4f);
+        Put(killzone, -1.4f);
         Put("Herz");
-        Put("Killzone", -1.4f);
+        Put(killzone, -1.4f);
         Assert.Equal(2, GameManager.leben);
     }
 

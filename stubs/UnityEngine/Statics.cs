@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine, written from what the scripts call: time, input, saved values,
+// A plain stand-in for the Unity engine, written from what the scripts call: time, input, saved values, angles,
 // the log, quitting and scene loading.
 using System;
 using System.Collections.Generic;
@@ -8,6 +8,14 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime => Engine.step;
+    }
+
+    public static class Mathf
+    {
+        /// <summary>
+        /// The shortest turn from current to target, from -180 to 180 degrees.
+        /// </summary>
+        public static float DeltaAngle(float current, float target) => ((target - current) % 360 + 540) % 360 - 180;
     }
 
     public static class Input
