@@ -27,9 +27,9 @@ public class CatKillzone : MonoBehaviour
     /// <summary>
     /// Costs two lives once and marks the cat dead, so the cat's own stomp trigger stops reacting.
     /// </summary>
-    void OnTriggerEnter2D(Collider2D player)
+    void OnTriggerEnter2D(Collider2D col)
     {   
-        if(player.tag == "Player" && enemyDead == false)
+        if(col.tag == "Player" && enemyDead == false)
         {
             Debug.Log("DieCat");
             GameManager.leben -= 2;

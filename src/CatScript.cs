@@ -6,7 +6,7 @@ public class CatScript : MonoBehaviour
     GameObject killzone;
     GameObject player;
     Rigidbody2D playerrb;
-    BoxCollider2D catCollider;
+    BoxCollider2D killzoneCollider;
 
     // Start is called before the first frame update
     void Start()
@@ -15,7 +15,7 @@ public class CatScript : MonoBehaviour
         killzone = GameObject.Find("KillzoneCat");
         player = GameObject.Find("Player");
         playerrb = player.GetComponent<Rigidbody2D>();
-        catCollider = killzone.GetComponent<BoxCollider2D>();
+        killzoneCollider = killzone.GetComponent<BoxCollider2D>();
     }
 
     /// <summary>
@@ -32,7 +32,7 @@ public class CatScript : MonoBehaviour
             playerrb.AddForce(new Vector2(0, 350));
             // The killzone is a separate object found by name, so its collider is disabled
             // explicitly.
-            catCollider.enabled = false;
+            killzoneCollider.enabled = false;
             
         }
     }

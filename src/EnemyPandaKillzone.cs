@@ -6,10 +6,10 @@ public class EnemyPandaKillzone : MonoBehaviour
 {
     GameObject enemyPanda;
     Transform pandaPosition;
-    Transform killzonePositon;
+    Transform killzonePosition;
 
-    BoxCollider2D byecollider;
-    BoxCollider2D mycollider;
+    BoxCollider2D pandaCollider;
+    BoxCollider2D killzoneCollider;
 
 
     public GameObject player;
@@ -26,10 +26,10 @@ public class EnemyPandaKillzone : MonoBehaviour
         sr = player.GetComponent<SpriteRenderer>();
         old = sr.color;
         enemyPanda = GameObject.Find("PowerPanda");
-        byecollider = enemyPanda.GetComponent<BoxCollider2D>();
+        pandaCollider = enemyPanda.GetComponent<BoxCollider2D>();
         pandaPosition = enemyPanda.GetComponent<Transform>();
-        killzonePositon = GetComponent<Transform>();
-        mycollider = GetComponent<BoxCollider2D>();
+        killzonePosition = GetComponent<Transform>();
+        killzoneCollider = GetComponent<BoxCollider2D>();
     }
 
     /// <summary>
@@ -37,20 +37,20 @@ public class EnemyPandaKillzone : MonoBehaviour
     /// </summary>
     void Update()
     {
-        killzonePositon.transform.position = pandaPosition.transform.position;
+        killzonePosition.position = pandaPosition.position;
     }
 
     /// <summary>
     /// Both colliders are disabled first, so this costs two lives only once and the panda's stomp
     /// trigger stops firing.
     /// </summary>
-    void OnTriggerEnter2D(Collider2D player)
+    void OnTriggerEnter2D(Collider2D col)
     {   
-        if(player.tag == "Player" && enemyDead == false)
+        if(col.tag == "Player" && enemyDead == false)
         {
             Debug.Log("DiePanda");
-            byecollider.enabled = false;
-            mycollider.enabled = false;
+            pandaCollider.enabled = false;
+            killzoneCollider.enabled = false;
             GameManager.leben -= 2;
             enemyPanda.GetComponent<EnemyPanda>().dead = true;
             StartCoroutine(Hit());
