@@ -16,6 +16,6 @@ public class ShowText : MonoBehaviour
     {
         // Shows the PlayerPrefs integer for the key set in the Inspector, and 0 if the key is
         // missing.
-        GetComponent<Text>().text = PlayerPrefs.GetInt(name) + string.Empty;
+        GetComponent<Text>().text = PlayerPrefs.GetInt(name).ToString();
     }
 }
